@@ -1,0 +1,63 @@
+using Photon.Pun;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Counts bullet hits on this client and acts only on the hit that makes balasDisparadas equal
+/// balasNecesarias. Later hits go past that value and do nothing.
+/// </summary>
+public class vidaEnemigos : MonoBehaviourPun
+{
+    public float balasDisparadas;
+
+    public float balasNecesarias = 5;
+
+    public string escena;
+
+    public bool soloCambiar;
+
+    public bool zombie;
+
+    public ZombieSpawner script;
+    void OnTriggerEnter(Collider other)
+    {
+        if(other.tag == "bala")
+        {
+            balasDisparadas++;
+            Destroy(other.gameObject);
+
+            if(balasNecesarias == balasDisparadas)
+            {
+                if(!soloCambiar && !zombie)
+                {
+                    Destroy(this.gameObject);
+                    SceneManager.LoadScene(escena);
+                }
+                if (soloCambiar&& !zombie)
+                {
+                    SceneManager.LoadScene(escena);
+                }
+                // Needs script set to the spawner. If both flags are true, nothing happens.
+                if(zombie && !soloCambiar)
+                {
+                    script.zombiesAMatar--;
+                    Destroy(this.gameObject);
+                }
+                
+            }
+        }
+    }
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}
