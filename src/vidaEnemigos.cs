@@ -37,7 +37,7 @@ public class vidaEnemigos : MonoBehaviourPun
                 {
                     SceneManager.LoadScene(escena);
                 }
-                // Needs script set to the spawner. If both flags are true, nothing happens.
+                // script is the spawner found in Start. If both flags are true, nothing happens.
                 if(zombie && !soloCambiar)
                 {
                     script.zombiesAMatar--;
@@ -52,7 +52,11 @@ public class vidaEnemigos : MonoBehaviourPun
     // Start is called before the first frame update
     void Start()
     {
-        
+        // A zombie comes from a prefab, which can't point at the scene, so it finds the spawner.
+        if(zombie)
+        {
+            script = FindObjectOfType<ZombieSpawner>();
+        }
     }
 
     // Update is called once per frame
