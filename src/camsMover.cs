@@ -90,6 +90,7 @@ public class camsMover : MonoBehaviour {
 		}
 
 		public void quitarCams() {
+				puesto = false;
 				Start ();
 		}
 
