@@ -12,10 +12,11 @@ namespace UnityEngine
         internal static readonly List<GameObject> scene = new List<GameObject>();
         static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 
-        /// <summary>Empties the scene, the prefabs, the held input and the Photon client and server.</summary>
+        /// <summary>Empties the scene, the prefabs, the held input, the loaded scene's name and Photon.</summary>
         public static void Reset()
         {
             scene.Clear();
+            SceneManagement.SceneManager.LoadScene(null);
             prefabs.Clear();
             Input.held.Clear();
             Input.EndFrame();
