@@ -47,10 +47,7 @@ namespace Photon.Pun
         public static bool ConnectUsingSettings()
         {
             IsConnected = true;
-            foreach (MonoBehaviourPunCallbacks callbacks in Engine.Live<MonoBehaviourPunCallbacks>())
-            {
-                callbacks.OnConnectedToMaster();
-            }
+            Tell(callbacks => callbacks.OnConnectedToMaster());
             return true;
         }
 
@@ -63,10 +60,7 @@ namespace Photon.Pun
             Room room = rooms.Find(r => r.PlayerCount < r.MaxPlayers);
             if (room == null)
             {
-                foreach (MonoBehaviourPunCallbacks callbacks in Engine.Live<MonoBehaviourPunCallbacks>())
-                {
-                    callbacks.OnJoinRandomFailed(NoRandomMatchFound, "No open room to join");
-                }
+                Tell(callbacks => callbacks.OnJoinRandomFailed(NoRandomMatchFound, "No open room to join"));
                 return true;
             }
             Join(room);
@@ -87,9 +81,14 @@ namespace Photon.Pun
         {
             room.AddPlayer();
             CurrentRoom = room;
+            Tell(callbacks => callbacks.OnJoinedRoom());
+        }
+
+        static void Tell(System.Action<MonoBehaviourPunCallbacks> callback)
+        {
             foreach (MonoBehaviourPunCallbacks callbacks in Engine.Live<MonoBehaviourPunCallbacks>())
             {
-                callbacks.OnJoinedRoom();
+                callback(callbacks);
             }
         }
 
