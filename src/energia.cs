@@ -100,13 +100,13 @@ public class energia : MonoBehaviour
             this.energia5.SetActive(false);
         }
         // Only one side light stays on: when both are set, the right light wins because this check
-        // clears the left one first.
+        // turns the left one off first, with its usage step.
         if (this.luzD == true)
         {
             this.luzDG.SetActive(true);
             if(this.luzI==true)
             {
-                this.luzI = false;
+                this.desactivarLuzI();
             }
         }
         if (this.luzI == true)
@@ -154,12 +154,23 @@ public class energia : MonoBehaviour
             this.canvasEnergia.SetActive(false);
             this.canvasCams.SetActive(false);
             this.canvasPuertas.SetActive(false);
-            // These calls also lower usage and sonido each time they run, even when the door or
-            // light was already off.
-            this.desactivarPuertaI();
-            this.desactivarPuertaD();
-            this.desactivarLuzI();
-            this.desactivarLuzD();
+            // Only what is still on is turned off, so usage and sonido drop once for each.
+            if (this.puertaI == true)
+            {
+                this.desactivarPuertaI();
+            }
+            if (this.puertaD == true)
+            {
+                this.desactivarPuertaD();
+            }
+            if (this.luzI == true)
+            {
+                this.desactivarLuzI();
+            }
+            if (this.luzD == true)
+            {
+                this.desactivarLuzD();
+            }
             this.noEnergiaEvento.SetActive(true);
             this.script2.temperatura = 60;
             this.script2.escoge = "Power A/C";

@@ -66,6 +66,7 @@ public class NightOfficeTests : Escena
         this.energia.activarLuzD();
         Engine.Frame();
         Assert.False(this.energia.luzI);
+        Assert.Equal(2, this.energia.usage);
         Assert.False(this.energia.luzIG.activeSelf);
         Assert.True(this.energia.luzDG.activeSelf);
     }
@@ -78,7 +79,10 @@ public class NightOfficeTests : Escena
         this.energia.energiaLuz = 0;
         this.energia.tiempoQuitarEnergia = -1;
         this.grados.temperatura = 90;
-        Engine.Frame();
+        this.energia.activarPuertaI();
+        Engine.Frame(2);
+        Assert.Equal(1, this.energia.usage);
+        Assert.Equal(0, this.ruido.sonido);
         Assert.Equal(-1, this.energia.energiaLuz);
         Assert.False(this.energia.canvasCams.activeSelf);
         Assert.False(this.energia.canvasPuertas.activeSelf);
