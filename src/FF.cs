@@ -56,7 +56,7 @@ public class FF : MonoBehaviour
                 }
             }
         }
-        // The timer is never reset after it reaches zero, so the jumpscare object stays active.
+        // Once shown, the jumpscare object is never hidden again.
         if(this.tiempoJumpscare <= 0)
         {
             this.jumpscare.SetActive(true);
@@ -92,8 +92,8 @@ public class FF : MonoBehaviour
             this.funtimeFreddy.transform.position = this.spawn4.transform.position;
             this.funtimeFreddy.transform.rotation = this.spawn4.transform.rotation;
         }
-        // Points 3 and 4 arm the threat and points 0 to 2 disarm it. Only one of the side flags is
-        // set, depending on which point was chosen.
+        // Points 3 and 4 arm the threat and points 0 to 2 disarm it and reset its timer. Only one
+        // of the side flags is set, depending on which point was chosen.
         if (this.posicion > 2)
         {
             this.jumpscareBool = true;
@@ -103,12 +103,14 @@ public class FF : MonoBehaviour
             this.jumpscareBool = false;
             this.izquierda = false;
             this.derecha = false;
+            this.tiempoJumpscare = 15;
         }
         if(this.posicion==3)
         {
             if(this.jumpscareBool == true)
             {
                 this.izquierda = true;
+                this.derecha = false;
             }
         }
         if (this.posicion >= 4)
@@ -116,6 +118,7 @@ public class FF : MonoBehaviour
             if (this.jumpscareBool == true)
             {
                 this.derecha = true;
+                this.izquierda = false;
             }
         }
     }

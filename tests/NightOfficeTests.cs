@@ -333,6 +333,14 @@ public class NightOfficeTests : Escena
 
         funtime.posicion = 3;
         this.energia.luzD = false;
+        Engine.Frame(100);
+        funtime.posicion = 4;
+        Engine.Frame();
+        Assert.True(funtime.derecha && !funtime.izquierda);
+        funtime.posicion = 1;
+        Engine.Frame();
+        Assert.Equal(15, funtime.tiempoJumpscare);
+        funtime.posicion = 3;
         Engine.Frame(216);
         Assert.True(funtime.jumpscare.activeSelf);
     }
