@@ -11,18 +11,21 @@ public class AbrirPuerta : MonoBehaviour
     {
         if (other.gameObject.tag == "Player")
         {
-            if (Input.GetKeyDown("e"))
+            if (Input.GetKey("e"))
             {
                 this.abrir = true;
             }
-            if (Input.GetKeyUp("e"))
+            if (Input.GetKey("e") == false)
             {
                 this.abrir = false;
             }
         }
     }
-    public void OnTriggerExit()
+    public void OnTriggerExit(Collider other)
     {
-        this.abrir = false;
+        if (other.gameObject.tag == "Player")
+        {
+            this.abrir = false;
+        }
     }
 }

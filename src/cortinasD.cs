@@ -20,8 +20,8 @@ public class cortinasD : MonoBehaviour
     {
         if (other.gameObject.tag == "Player")
         {
-            // GetKeyDown inside OnTriggerStay can miss presses on frames without a physics step.
-            if (Input.GetKeyDown("e"))
+            // The held key, not its press, so a frame without a physics step misses nothing.
+            if (Input.GetKey("e"))
             {
                 cortinasDCerrada.SetActive(false);
                 cortinasDCerrandose.SetActive(false);
@@ -30,7 +30,7 @@ public class cortinasD : MonoBehaviour
                 this.script.cortinasD = true;
                 this.script1.cortinasD = true;
             }
-            if (Input.GetKeyUp("e"))
+            if (Input.GetKey("e") == false && this.cortinasDAbierta.activeSelf)
             {
                 cortinasDCerrandose.SetActive(true);
                 this.cortinasDAbierta.SetActive(false);
@@ -41,14 +41,17 @@ public class cortinasD : MonoBehaviour
         }
     }
     /// <summary>
-    /// Resets the state on any exit, so the enemies never see the curtain left open.
+    /// Resets the state when the player leaves, so the enemies never see the curtain left open.
     /// </summary>
-    public void OnTriggerExit()
+    public void OnTriggerExit(Collider other)
     {
-        this.cortinasDAbierta.SetActive(false);
-        cortinasDCerrandose.SetActive(true);
-        linterna.SetActive(false);
-        this.script.cortinasD = false;
-        this.script1.cortinasD = false;
+        if (other.gameObject.tag == "Player")
+        {
+            this.cortinasDAbierta.SetActive(false);
+            cortinasDCerrandose.SetActive(true);
+            linterna.SetActive(false);
+            this.script.cortinasD = false;
+            this.script1.cortinasD = false;
+        }
     }
 }

@@ -20,7 +20,7 @@ public class puertaC : MonoBehaviour
     {
         if (other.gameObject.tag == "Player")
         {
-            if (Input.GetKeyDown("e"))
+            if (Input.GetKey("e"))
             {
                 puertaCCerrada.SetActive(false);
                 this.puertaCCerrandose.SetActive(false);
@@ -29,7 +29,7 @@ public class puertaC : MonoBehaviour
                 this.script.puertaC = true;
                 this.script1.puertaC = true;
             }
-            if (Input.GetKeyUp("e"))
+            if (Input.GetKey("e") == false && puertaCAbierta.activeSelf)
             {
                 this.puertaCCerrandose.SetActive(true);
                 puertaCAbierta.SetActive(false);
@@ -40,14 +40,17 @@ public class puertaC : MonoBehaviour
         }
     }
     /// <summary>
-    /// Fires for any collider leaving, not only the player.
+    /// Closes the door when the player leaves.
     /// </summary>
-    public void OnTriggerExit()
+    public void OnTriggerExit(Collider other)
     {
-        puertaCAbierta.SetActive(false);
-        this.puertaCCerrandose.SetActive(true);
-        this.linterna.SetActive(false);
-        this.script.puertaC = false;
-        this.script1.puertaC = false;
+        if (other.gameObject.tag == "Player")
+        {
+            puertaCAbierta.SetActive(false);
+            this.puertaCCerrandose.SetActive(true);
+            this.linterna.SetActive(false);
+            this.script.puertaC = false;
+            this.script1.puertaC = false;
+        }
     }
 }

@@ -19,7 +19,7 @@ public class puertaI : MonoBehaviour
     {
         if (other.gameObject.tag == "Player")
         {
-            if (Input.GetKeyDown("e"))
+            if (Input.GetKey("e"))
             {
                 puertaICerrada.SetActive(false);
                 this.puertaICerrandose.SetActive(false);
@@ -28,7 +28,7 @@ public class puertaI : MonoBehaviour
                 this.script.puertaI = true;
                 this.script1.puertaI = true;
             }
-            if (Input.GetKeyUp("e"))
+            if (Input.GetKey("e") == false && puertaIAbierta.activeSelf)
             {
                 this.puertaICerrandose.SetActive(true);
                 puertaIAbierta.SetActive(false);
@@ -39,14 +39,17 @@ public class puertaI : MonoBehaviour
         }
     }
     /// <summary>
-    /// Fires for any collider leaving, so the door can close while the player is still inside.
+    /// Closes the door when the player leaves.
     /// </summary>
-    public void OnTriggerExit()
+    public void OnTriggerExit(Collider other)
     {
-        puertaIAbierta.SetActive(false);
-        this.puertaICerrandose.SetActive(true);
-        this.linterna.SetActive(false);
-        this.script.puertaI = false;
-        this.script1.puertaI = false;
+        if (other.gameObject.tag == "Player")
+        {
+            puertaIAbierta.SetActive(false);
+            this.puertaICerrandose.SetActive(true);
+            this.linterna.SetActive(false);
+            this.script.puertaI = false;
+            this.script1.puertaI = false;
+        }
     }
 }

@@ -21,6 +21,7 @@ public class OtherRoomsTests : Escena
         enemy foxy = puerta.script = Enemigo(0, true);
         enemy freddy = puerta.script1 = Enemigo(0, false);
         Input.Press("e");
+        Engine.Frame();
         puerta.gameObject.SendMessage("OnTriggerStay", this.jugador);
         Assert.True(puerta.puertaIAbierta.activeSelf);
         Assert.True(puerta.linterna.activeSelf);
@@ -29,6 +30,7 @@ public class OtherRoomsTests : Escena
         Assert.NotEqual(0, freddy.sitio);
 
         Input.Release("e");
+        Engine.Frame();
         puerta.gameObject.SendMessage("OnTriggerStay", this.jugador);
         Assert.False(puerta.puertaIAbierta.activeSelf);
         Assert.True(puerta.puertaICerrandose.activeSelf);
@@ -50,10 +52,13 @@ public class OtherRoomsTests : Escena
         Assert.Equal(0, freddy.sitio);
         Assert.False(foxy.jumpscare.activeSelf);
 
-        Input.Press("e");
         cortinas.gameObject.SendMessage("OnTriggerStay", this.jugador);
         Engine.Frame();
         Assert.True(foxy.jumpscare.activeSelf);
+        Input.Release("e");
+        Engine.Frame();
+        puerta.gameObject.SendMessage("OnTriggerStay", this.jugador);
+        Assert.False(freddy.puertaC || puerta.puertaCAbierta.activeSelf);
         cortinas.gameObject.SendMessage("OnTriggerExit", this.jugador);
         puerta.gameObject.SendMessage("OnTriggerExit", this.jugador);
         Assert.False(foxy.cortinasD || foxy.puertaC || freddy.puertaC);
