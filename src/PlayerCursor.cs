@@ -24,7 +24,9 @@ public class PlayerCursor : MonoBehaviour
 
     private void OnTriggerExit(Collider other)
     {
-        // Relocks when any collider leaves the trigger, not only one tagged Player.
-        Cursor.lockState = CursorLockMode.Locked;
+        if(other.gameObject.tag == "Player")
+        {
+            Cursor.lockState = CursorLockMode.Locked;
+        }
     }
 }
