@@ -39,7 +39,7 @@ public class MultiplayerTests : Escena
         Engine.Frame();
         Assert.Equal("2 de 4", lobby.PlayerCount.text);
         Assert.True(lobby.botonJugar.interactable);
-        Assert.NotNull(Object.FindObjectOfType<jugador>());
+        Assert.Equal(lobby.escogerSpawn, Object.FindObjectOfType<jugador>().transform.position.x);
         Assert.Equal(lobby.escogerSpawn, lobby.spawn.transform.position.x);
     }
 

@@ -127,6 +127,8 @@ namespace gartebex.multiplayer
             // Random.Range with ints excludes the upper bound, so this picks 1 to 4, one per spawn
             // point.
             escogerSpawn = Random.Range(1,5);
+            // Moves the spawn to the chosen point now, before the player is placed there.
+            FixedUpdate();
             // PhotonNetwork.Instantiate loads the prefab by this name from a Resources folder.
             PhotonNetwork.Instantiate(nombreDelJugador, spawn.transform.position, Quaternion.identity);
         }
