@@ -26,14 +26,14 @@ public class comprar : MonoBehaviour
         // This fires for any collider, not only the player. Money equal to the price is enough.
         if(this.script.money >= this.precio)
         {
-            this.cha();
+            this.comprarObjetos();
         }
     }
     void Update()
     {
         
     }
-    private void cha()
+    private void comprarObjetos()
     {
         this.script.money -= this.precio;
         this.esteObjeto.SetActive(false);
